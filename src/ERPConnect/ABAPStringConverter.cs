@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using Wellano.Common;
 
 namespace ERPConnect
 {
@@ -133,7 +134,7 @@ namespace ERPConnect
 			return (value != string.Empty) && (value[0] != ' ');
 		}
 
-		public static object Parse(string value, ABAPType abapType)
+		public static object Parse(string value, AbapType abapType)
 		{
 			if(value == null)
 			{
@@ -142,29 +143,29 @@ namespace ERPConnect
 
 			switch(abapType)
 			{
-				case ABAPType.CharacterString:
-				case ABAPType.NumericCharacterString:
-				case ABAPType.Date:
-				case ABAPType.Time:
-				case ABAPType.CharacterStringOfVariableLength:
+				case AbapType.CharacterString:
+				case AbapType.NumericCharacterString:
+				case AbapType.Date:
+				case AbapType.Time:
+				case AbapType.CharacterStringOfVariableLength:
 					// Only trailing blanks are removed, so leading blanks in character-like fields
 					// are kept.
 					return value.TrimEnd();
-				case ABAPType.PackedNumber:
+				case AbapType.PackedNumber:
 					return ParsePackedNumber(value);
-				case ABAPType.FourByteInteger:
+				case AbapType.FourByteInteger:
 					return ParseSignedInteger(value);
-				case ABAPType.FloatingPoint:
+				case AbapType.FloatingPoint:
 					return ParseFloatingPoint(value);
-				case ABAPType.ByteSequence:
-				case ABAPType.ByteSequenceOfVariableLength:
+				case AbapType.ByteSequence:
+				case AbapType.ByteSequenceOfVariableLength:
 					return ParseByteSequence(value);
 				// Two-byte values are parsed into an int with no range check, so a value outside
 				// the two-byte range still parses.
-				case ABAPType.TwoByteInteger:
+				case AbapType.TwoByteInteger:
 					return ParseSignedInteger(value);
 				// The one-byte type is parsed as unsigned, so a sign makes it fail.
-				case ABAPType.OneByteInteger:
+				case AbapType.OneByteInteger:
 					return ParseUnsignedInteger(value);
 				default:
 					throw new ArgumentException("Parameter is not valid", "abapType");

@@ -1,9 +1,9 @@
-namespace ERPConnect
+namespace Wellano.Common
 {
     /// <summary>
     /// ABAP data types.
     /// </summary>
-	internal enum ABAPType
+	internal enum AbapType
 	{
 		/// <summary>
 		/// None marks the absence of a type; the other numeric values are fixed codes.

@@ -1,0 +1,7 @@
+namespace Wellano.Extractors.Table
+{
+	class Table
+	{
+		public string Name { get; set; }
+	}
+}
