@@ -55,8 +55,7 @@ namespace ERPConnect
 			cols.Add("INTLENGTH", 4, RFCTYPE.INT);
 			cols.Add("DECIMALS", 4, RFCTYPE.INT);
 			cols.Add("DEFAULT", isUnicode ? 42 : 21, RFCTYPE.CHAR);
-			// PARAMTEXT doubles 79 to 156 instead of 158, unlike the other CHAR columns here.
-			cols.Add("PARAMTEXT", isUnicode ? 156 : 79, RFCTYPE.CHAR);
+			cols.Add("PARAMTEXT", isUnicode ? 158 : 79, RFCTYPE.CHAR);
 			cols.Add("OPTIONAL", isUnicode ? 2 : 1, RFCTYPE.CHAR);
 			fm.Tables.Add(new RFCTable("PARAMS", cols));
 			return fm;
@@ -362,16 +361,16 @@ namespace ERPConnect
 			dataTable = fm.Tables.Add("PT_IDOC_DATA_RECORDS_40");
 
 			// The last argument is an explicit offset. Each offset is the previous offset plus the
-			// previous single-byte length, e.g. MANDT 30, DOCNUM 30 + 3 = 33, SEGNUM 33 + 16 = 49,
-			// and SDATA 61 + 2 = 63.
+			// previous length, e.g. MANDT 30, DOCNUM 30 + 3 = 33, SEGNUM 33 + 16 = 49, and SDATA
+			// 61 + 2 = 63; Unicode doubles them, as it doubles the lengths.
 			dataTable.Columns.Add("SEGNAM", IsUC ? 60 : 30, 0, RFCTYPE.CHAR, 0);
-			dataTable.Columns.Add("MANDT", IsUC ? 6 : 3, 0, RFCTYPE.CHAR, 30);
-			dataTable.Columns.Add("DOCNUM", IsUC ? 32 : 16, 0, RFCTYPE.CHAR, 33);
-			dataTable.Columns.Add("SEGNUM", IsUC ? 12 : 6, 0, RFCTYPE.CHAR, 49);
-			dataTable.Columns.Add("PSGNUM", IsUC ? 12 : 6, 0, RFCTYPE.NUM, 55);
-			dataTable.Columns.Add("HLEVEL", IsUC ? 4 : 2, 0, RFCTYPE.CHAR, 61);
+			dataTable.Columns.Add("MANDT", IsUC ? 6 : 3, 0, RFCTYPE.CHAR, IsUC ? 60 : 30);
+			dataTable.Columns.Add("DOCNUM", IsUC ? 32 : 16, 0, RFCTYPE.CHAR, IsUC ? 66 : 33);
+			dataTable.Columns.Add("SEGNUM", IsUC ? 12 : 6, 0, RFCTYPE.CHAR, IsUC ? 98 : 49);
+			dataTable.Columns.Add("PSGNUM", IsUC ? 12 : 6, 0, RFCTYPE.NUM, IsUC ? 110 : 55);
+			dataTable.Columns.Add("HLEVEL", IsUC ? 4 : 2, 0, RFCTYPE.CHAR, IsUC ? 122 : 61);
 			//SDATA
-			dataTable.Columns.Add("SDATA", IsUC ? 2000 : 1000, 0, RFCTYPE.CHAR, 63);
+			dataTable.Columns.Add("SDATA", IsUC ? 2000 : 1000, 0, RFCTYPE.CHAR, IsUC ? 126 : 63);
 
 			return fm;
 		}
