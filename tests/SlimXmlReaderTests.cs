@@ -1,0 +1,47 @@
+using System.IO;
+using Wellano.Serialization;
+using Xunit;
+
+namespace Library.Tests
+{
+	public class SlimXmlReaderTests
+	{
+		[Fact]
+		public void ReadsTagsAndContentInOrder()
+		{
+			var reader = new SlimXmlReader(new StringReader("<a>text</a>"));
+
+			Assert.Equal(SlimXmlReadResult.StartElement, reader.Read());
+			Assert.Equal("a", reader.BufferToString());
+			Assert.Equal(SlimXmlReadResult.Content, reader.Read());
+			Assert.Equal("text", reader.BufferToString());
+			Assert.Equal(SlimXmlReadResult.EndElement, reader.Read());
+			Assert.Equal("a", reader.BufferToString());
+			Assert.Equal(SlimXmlReadResult.EOF, reader.Read());
+		}
+
+		[Fact]
+		public void SkipPassesNestedElementsOfTheSameName()
+		{
+			var reader = new SlimXmlReader(new StringReader("<r><x><x>1</x><y/></x><z>2</z></r>"));
+			reader.Read();
+			reader.Read();
+
+			reader.Skip();
+
+			Assert.Equal(SlimXmlReadResult.StartElement, reader.Read());
+			Assert.Equal("z", reader.BufferToString());
+		}
+
+		[Theory]
+		[InlineData("<a")]
+		[InlineData("<a>text")]
+		[InlineData("<a><b></b>")]
+		public void InputEndingInsideAnElementThrows(string xml)
+		{
+			var reader = new SlimXmlReader(new StringReader(xml));
+
+			Assert.Throws<SlimXmlException>(() => { reader.Read(); reader.Skip(); });
+		}
+	}
+}
