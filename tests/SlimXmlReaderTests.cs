@@ -34,6 +34,21 @@ namespace Library.Tests
 		}
 
 		[Theory]
+		[InlineData("<?xml version=\"1.0\"?><z/>")]
+		[InlineData("<x/><z/>")]
+		[InlineData("<x a=\"1\"><x b=\"2\"/><x\n>1</x></x><z/>")]
+		public void SkipEndsAtTheTagThatClosesItsElement(string xml)
+		{
+			var reader = new SlimXmlReader(new StringReader(xml));
+			reader.Read();
+
+			reader.Skip();
+
+			Assert.Equal(SlimXmlReadResult.StartElement, reader.Read());
+			Assert.Equal("z/", reader.BufferToString());
+		}
+
+		[Theory]
 		[InlineData("<a")]
 		[InlineData("<a>text")]
 		[InlineData("<a><b></b>")]

@@ -79,6 +79,11 @@ namespace Wellano.Serialization
         public void Skip()
         {
             var q = BufferToString();
+            // A declaration or a self-closing tag has no end tag, so there is nothing more to skip.
+            if (q.StartsWith("?") || q.StartsWith("!") || q.EndsWith("/"))
+                return;
+            // Only the tag name is matched; the attributes after it stay out of the comparison.
+            q = q.Split()[0];
             var depth = 1;
             while (true)
             {
@@ -89,7 +94,7 @@ namespace Wellano.Serialization
                 {
                     var content = BufferToString();
 
-                    if (String.Equals(content, q, StringComparison.OrdinalIgnoreCase))
+                    if (String.Equals(content.Split()[0], q, StringComparison.OrdinalIgnoreCase) && !content.EndsWith("/"))
                     {
                         if (SlimXmlReadResult.StartElement == readResult)
                             ++depth;
