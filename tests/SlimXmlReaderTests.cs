@@ -20,20 +20,8 @@ namespace Library.Tests
 			Assert.Equal(SlimXmlReadResult.EOF, reader.Read());
 		}
 
-		[Fact]
-		public void SkipPassesNestedElementsOfTheSameName()
-		{
-			var reader = new SlimXmlReader(new StringReader("<r><x><x>1</x><y/></x><z>2</z></r>"));
-			reader.Read();
-			reader.Read();
-
-			reader.Skip();
-
-			Assert.Equal(SlimXmlReadResult.StartElement, reader.Read());
-			Assert.Equal("z", reader.BufferToString());
-		}
-
 		[Theory]
+		[InlineData("<x><x>1</x><y/></x><z/>")]
 		[InlineData("<?xml version=\"1.0\"?><z/>")]
 		[InlineData("<x/><z/>")]
 		[InlineData("<x a=\"1\"><x b=\"2\"/><x\n>1</x></x><z/>")]
