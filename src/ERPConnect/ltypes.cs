@@ -31,7 +31,7 @@ namespace ERPConnect
 			//		 needed to finish the operation. Use error structure data for details
 			RFC_ERROR_PROTOCOL = 107,		// The protocol version is either out of date or not supported by the other communication partner
 			//		 Please check rfc.ini for version of the RFCPROTOCOL
-			RFC_ERROR_public = 108,			// Another undefined error occurred. Use error structure data for more details
+			RFC_ERROR_INTERNAL = 108,		// Another undefined error occurred. Use error structure data for more details
 			RFC_ERROR_CANCELLED = 109,		// An RFC API function was cancelled by the cancellation thread
 			//		 (perhaps someone clicked on a cancel button or the application uses RfcCancel)
 			//		 Use error structure data for more details
@@ -77,7 +77,7 @@ namespace ERPConnect
 			RFC_SYS_EXCEPTION = 3,			// An ABAP/4 System Error occurred (raise SYSTEM_FAILURE)
 			//		 Use RfcGetSystemInfo() to retrieve detailed information about the system error situation
 			RFC_CALL = 4,					// error when trying to make a synchronous RFC call
-			RFC_public_COM = 5,			// undefined communication error when trying to make an RFC call
+			RFC_INTERNAL_COM = 5,		// undefined communication error when trying to make an RFC call
 			RFC_CLOSED = 6,					// The communication channel was closed
 			//		 (a timeout occurred while watching for incoming RFC requests
 			//		  and the timeout interval was exceeded)
