@@ -60,13 +60,13 @@ namespace ERPConnect
             for (var i = 0; i < length; i++)
             {
                 var j = 2 * i;
-                var low = ParseHexChar(chars[j]);
-                var high = (j + 1 == stringLength) ? 0 : ParseHexChar(chars[j + 1]);
+                var high = ParseHexChar(chars[j]);
+                var low = (j + 1 == stringLength) ? 0 : ParseHexChar(chars[j + 1]);
 
                 // The first character of each pair fills the upper four bits, so "AB" gives 0xAB.
                 // An odd trailing character becomes the upper half with zero below it: "ABC" gives
                 // 0xAB, 0xC0.
-                bytes[i] = (byte)((low << 4) + high);
+                bytes[i] = (byte)((high << 4) + low);
             }
 
             return bytes;
