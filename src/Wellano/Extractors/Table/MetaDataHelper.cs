@@ -51,7 +51,7 @@ namespace Wellano.Extractors.Table
 			{
 				return null;
 			}
-			return new char?(value);
+			return value;
 		}
 
         public static RFCTYPE? AbapTypeToRfcType(AbapType abapType)
@@ -119,19 +119,19 @@ namespace Wellano.Extractors.Table
 			{
 				// Only Date and Time are doubled on Unicode, since they are stored as characters;
 				// the other fixed sizes are binary.
-				return new int?((isUnicodeSystem && (abapType == AbapType.Date || abapType == AbapType.Time)) ? (2 * value) : value);
+				return (isUnicodeSystem && (abapType == AbapType.Date || abapType == AbapType.Time)) ? (2 * value) : value;
 			}
 			switch (abapType)
 			{
 			case AbapType.CharacterString:
 			case AbapType.NumericCharacterString:
-				return new int?(isUnicodeSystem ? (2 * columnLength) : columnLength);
+				return isUnicodeSystem ? (2 * columnLength) : columnLength;
 			case AbapType.PackedNumber:
 			{
-				int num;
+				int remainder;
 				// Rounds up: 9 digits need 5 bytes (4 with remainder 1).
-				int value2 = Math.DivRem(columnLength, 2, out num);
-				return new int?(value2 + num);
+				int quotient = Math.DivRem(columnLength, 2, out remainder);
+				return quotient + remainder;
 			}
 			case AbapType.ByteSequence:
 				return columnLength;
@@ -165,14 +165,14 @@ namespace Wellano.Extractors.Table
 			int value;
 			if (MetaDataHelper.AbapTypeToDisplayLengthMap.TryGetValue(abapType, out value))
 			{
-				return new int?(value);
+				return value;
 			}
 			switch (abapType)
 			{
 			case AbapType.CharacterString:
 			case AbapType.NumericCharacterString:
 			case AbapType.CharacterStringOfVariableLength:
-				return new int?(columnLength);
+				return columnLength;
 			case AbapType.PackedNumber:
 				// Adds one place for the sign and one more for the decimal separator when there
 				// are decimals, e.g. 9 digits with 2 decimals show as 11.
@@ -182,7 +182,7 @@ namespace Wellano.Extractors.Table
 					{
 						throw new ArgumentOutOfRangeException("columnLength", "Value is larger than " + 2147483645.ToString(CultureInfo.CurrentCulture));
 					}
-					return new int?(columnLength + 2);
+					return columnLength + 2;
 				}
 				else
 				{
@@ -190,7 +190,7 @@ namespace Wellano.Extractors.Table
 					{
 						throw new ArgumentOutOfRangeException("columnLength", "Value is larger than " + 2147483646.ToString(CultureInfo.CurrentCulture));
 					}
-					return new int?(columnLength + 1);
+					return columnLength + 1;
 				}
 			case AbapType.ByteSequence:
 				if (columnLength > 1073741823)
@@ -198,7 +198,7 @@ namespace Wellano.Extractors.Table
 					throw new ArgumentOutOfRangeException("columnLength", "Value is larger than " + 1073741823.ToString(CultureInfo.CurrentCulture));
 				}
 				// Each byte is shown as two hex digits.
-				return new int?(columnLength * 2);
+				return columnLength * 2;
 			}
 			return null;
 		}
@@ -212,7 +212,7 @@ namespace Wellano.Extractors.Table
 			int value;
 			if (MetaDataHelper.AbapTypeToLengthMap.TryGetValue(abapType, out value))
 			{
-				return new int?(value);
+				return value;
 			}
 			if (0 > displayLength)
 			{
@@ -223,21 +223,21 @@ namespace Wellano.Extractors.Table
 			case AbapType.CharacterString:
 			case AbapType.NumericCharacterString:
 			case AbapType.CharacterStringOfVariableLength:
-				return new int?(displayLength);
+				return displayLength;
 			case AbapType.PackedNumber:
 				if (decimalCount > 0)
 				{
 					// A display length of 1 or less gives zero or a negative result here; nothing
 					// rejects it.
-					return new int?(displayLength - 2);
+					return displayLength - 2;
 				}
 				if (0 > decimalCount)
 				{
 					throw new ArgumentOutOfRangeException("decimalCount", "cannot be negative");
 				}
-				return new int?(displayLength - 1);
+				return displayLength - 1;
 			case AbapType.ByteSequence:
-				return new int?(displayLength / 2);
+				return displayLength / 2;
 			}
 			return null;
 		}
