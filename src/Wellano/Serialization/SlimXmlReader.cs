@@ -29,7 +29,7 @@ namespace Wellano.Serialization
         /// </summary>
         void ReadCharacter()
         {
-            if (readResult == -1) throw new SlimXmlException("unexpected EOF"); ;
+            if (readResult == -1) throw new SlimXmlException("unexpected EOF");
             readResult = textReader.Read();
         }
         /// <summary>
@@ -78,12 +78,12 @@ namespace Wellano.Serialization
         // skip any old W3C crap, just to get to the actual data
         public void Skip()
         {
-            var q = BufferToString();
+            var tagName = BufferToString();
             // A declaration or a self-closing tag has no end tag, so there is nothing more to skip.
-            if (q.StartsWith("?") || q.StartsWith("!") || q.EndsWith("/"))
+            if (tagName.StartsWith("?") || tagName.StartsWith("!") || tagName.EndsWith("/"))
                 return;
             // Only the tag name is matched; the attributes after it stay out of the comparison.
-            q = q.Split()[0];
+            tagName = tagName.Split()[0];
             var depth = 1;
             while (true)
             {
@@ -94,7 +94,7 @@ namespace Wellano.Serialization
                 {
                     var content = BufferToString();
 
-                    if (String.Equals(content.Split()[0], q, StringComparison.OrdinalIgnoreCase) && !content.EndsWith("/"))
+                    if (String.Equals(content.Split()[0], tagName, StringComparison.OrdinalIgnoreCase) && !content.EndsWith("/"))
                     {
                         if (SlimXmlReadResult.StartElement == readResult)
                             ++depth;
